@@ -1,6 +1,5 @@
 using System;
 using ExportConfig;
-using ExportServer;
 using Xunit;
 
 namespace ExportServer.Tests
