@@ -23,6 +23,7 @@ namespace ExportServer.Tests
         public void GetExportStringWithoutParamsGivesTheSecondSet()
         {
             Assert.Equal(Head + "3\t3\t3\t3\t\n4\t4\t4\t4\t\n", new Export().GetExportString(null, "ATP"));
+            Assert.Equal(Head + "3\t3\t3\t3\t\n4\t4\t4\t4\t\n", new Export().GetExportString(new SearchParam[0], "ATP"));
         }
 
         [Fact]

@@ -8,9 +8,9 @@ namespace BLL
     {
         public IEnumerable<ATP> GetATP(SearchCollection condition)
         {
-            // Only a first condition equal to "1" selects the first sample set; a null collection
-            // or any other value falls through to the second set.
-            if (condition != null && condition[0].Value == "1")
+            // Only a first condition equal to "1" selects the first sample set; a null or empty
+            // collection or any other value falls through to the second set.
+            if (condition != null && condition.Count > 0 && condition[0].Value == "1")
             {
                 ATP[] result = new ATP[2];
                 result[0] = new ATP("1", "1", 1, 1);

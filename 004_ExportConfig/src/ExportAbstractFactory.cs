@@ -11,6 +11,8 @@ namespace ExportConfig.Entity
 
         public SearchParam this[int index] { get => this.list[index]; }
 
+        public int Count { get => this.list.Count; }
+
         public void Add(SearchParam param)
         {
             this.list.Add(param);
