@@ -18,14 +18,13 @@ namespace BLL
         {
             // Heading order must match the order of values returned by ATP.GetContent, or columns
             // will be mislabelled.
-            string[] head = new string[] 
+            return new string[] 
             { 
                 "item",
                 "区域", 
                 "可用库存",
                 "产出"
             };
-            return head;
         }
         public override IEnumerable<ATP> GetEntity(SearchCollection condition)
         {

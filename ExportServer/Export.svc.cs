@@ -45,9 +45,7 @@ namespace ExportServer
             IExportFactory factory = (IExportFactory)(CommonHelp.CreateInstance(temp[1], temp[0], null));
 
 
-            ExportHandle handle = new ExportHandle(factory);
-
-            return handle.GetExportString(condition);
+            return new ExportHandle(factory).GetExportString(condition);
         }
     }
 
@@ -118,11 +116,9 @@ namespace ExportServer
         private string GetString(IExportItem item)
         {
 
-            string[] temp = item.Print();
-
             StringBuilder str = new StringBuilder();
 
-            foreach (string s in temp)
+            foreach (string s in item.Print())
             {
                 // Every field gets a trailing tab, the last included, so ["a","b"] becomes
                 // "a\tb\t\n".
